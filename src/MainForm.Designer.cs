@@ -217,7 +217,6 @@ namespace softra
             this.クリアToolStripMenuItem.ShowShortcutKeys = false;
             this.クリアToolStripMenuItem.Size = new System.Drawing.Size(60, 19);
             this.クリアToolStripMenuItem.Text = "リスト(&L)";
-            this.クリアToolStripMenuItem.Click += new System.EventHandler(this.クリアToolStripMenuItem_Click);
             // 
             // インポートToolStripMenuItem
             // 
@@ -719,6 +718,8 @@ namespace softra
             this.timebar.TickFrequency = 0;
             this.timebar.TickStyle = System.Windows.Forms.TickStyle.None;
             this.timebar.Scroll += new System.EventHandler(this.timebar_Scroll);
+            this.timebar.KeyDown += new System.Windows.Forms.KeyEventHandler(this.timebar_KeyDown);
+            this.timebar.KeyUp += new System.Windows.Forms.KeyEventHandler(this.timebar_KeyUp);
             this.timebar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.timebar_MouseDown);
             this.timebar.MouseUp += new System.Windows.Forms.MouseEventHandler(this.timebar_MouseUp);
             // 

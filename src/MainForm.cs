@@ -583,12 +583,9 @@ namespace softra
             // 一時ファイルを作成or削除
             if (SoundList.Items.Count > 0 && Properties.Settings.Default.tmp_lord)
             {
-                // The carry-over file is only rewritten when it already exists. With an empty list
-                // or tmp_lord off it is deleted.
-                if (File.Exists(tmpFile))
-                {
-                    listSaving(tmpFile, false);
-                }
+                // The carry-over file is written at close. With an empty list or tmp_lord off it is
+                // deleted.
+                listSaving(tmpFile, false);
             }
             else
             {
@@ -783,9 +780,9 @@ namespace softra
                 bool lvisFlag = false;
                 foreach (string fileName in files)
                 {
-                    // Extensions are compared with exact case, so ".MP3" files are skipped.
-                    // Dropped files are also not checked for duplicates, unlike the open dialog.
-                    switch (Path.GetExtension(fileName))
+                    // Extensions are compared in lower case, so ".MP3" files are added too.
+                    // Dropped files are not checked for duplicates, unlike the open dialog.
+                    switch (Path.GetExtension(fileName).ToLower())
                     {
                         case ".wav":
                         case ".wma":
@@ -1740,6 +1737,7 @@ namespace softra
             SoundList.Items.Clear();
             // ファイル読み込み処理
             DataSet ds = new DataSet();
+            DataTable dt_file;
             try
             {
                 using (XmlReader xr = XmlReader.Create(sSoundListFilePath, SafeXmlSettings()))
@@ -1749,6 +1747,7 @@ namespace softra
                     // above.
                     ds.ReadXmlSchema(xr);
                 }
+                dt_file = ds.Tables[0];
             }
             catch (Exception ex)
             {
@@ -1756,7 +1755,6 @@ namespace softra
                 return;
             }
             // ヘッダー比較
-            DataTable dt_file = ds.Tables[0];
             bool flag = false;
             // The file is accepted only with exactly six columns, each named like a list header.
             // With any other count, flag stays false and nothing loads.

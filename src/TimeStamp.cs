@@ -74,9 +74,12 @@ namespace softra
                         break;
 
                     case DialogResult.Yes:
-                        // Choosing Yes saves but does not close; the form stays open after a
-                        // successful export.
+                        // Choosing Yes saves, then closes once the save is confirmed.
                         listSaving();
+                        if (saveFlag)
+                        {
+                            this.Close();
+                        }
                         break;
                 }
             }
@@ -285,16 +288,13 @@ namespace softra
                     // read in a second pass that reopens the file.
                     dataSet.ReadXmlSchema(schemaReader);
                 }
+                dataTable = dataSet.Tables[0];
             }
             catch (Exception ex)
             {
                 MessageBox.Show("XMLとしてのデータ構造が正しくありません" + Environment.NewLine + "(" + ex.Message + ")", "不正構造エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-
-            // The first table is assumed to exist. A file that parses but yields no table throws
-            // here, outside the try.
-            dataTable = dataSet.Tables[0];
 
             // カラム構成チェック
             if (tmstpGridView.Columns.Count == dataTable.Columns.Count)
