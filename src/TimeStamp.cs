@@ -70,6 +70,8 @@ namespace softra
                         break;
 
                     case DialogResult.No:
+                        // The answer is given, so FormClosing does not ask again.
+                        saveFlag = true;
                         this.Close();
                         break;
 
