@@ -19,6 +19,12 @@ namespace softra
         public TimeStamp()
         {
             InitializeComponent();
+            // Mono's grid commits an empty row as soon as EditOnEnter starts editing the new row, so
+            // there editing starts on a keystroke or F2, as the new row does on Windows.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                tmstpGridView.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            }
 
         } // TimeStampコンストラクタ
 

@@ -10,21 +10,13 @@ namespace softra.Tests
 {
     public class TimeStampTests
     {
-        /// <summary>
-        /// Opens the timestamp window from the main window's menu. Mono's grid commits an empty row
-        /// whenever it starts editing the new row (EditOnEnter), where Windows waits for a keystroke;
-        /// here editing starts on a keystroke as on Windows, and the row committed at show is removed.
-        /// </summary>
+        /// <summary>Opens the timestamp window from the main window's menu.</summary>
         static TimeStamp Stamps(MainForm main)
         {
             Click(main, "タイムスタンプToolStripMenuItem");
             TimeStamp ts = Application.OpenForms.OfType<TimeStamp>().Single();
             Until(() => ts.Visible);
-            DataGridView g = ts.tmstpGridView;
-            g.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
-            g.CurrentCell = g[0, g.NewRowIndex];
-            if (g.Rows.Count > 1 && string.IsNullOrEmpty(g.Rows[0].Cells[0].Value as string)) g.Rows.RemoveAt(0);
-            ts.saveFlag = true;
+            Assert.Empty(Rows(ts));
             return ts;
         }
 
