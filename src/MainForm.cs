@@ -560,7 +560,10 @@ namespace softra
         /// <param name="e">イベントデータ</param>
         private void 終了ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            // Closing the main window ends the program as Application.Exit does, and raises
+            // FormClosed (the carry-over list and window place) under Mono too, whose
+            // Application.Exit does not.
+            Close();
         }
         /// <summary>
         /// 再生速度トラックバーを操作した時のイベント

@@ -21,9 +21,20 @@ namespace softra
             InitializeComponent();
             // Mono's grid commits an empty row as soon as EditOnEnter starts editing the new row, so
             // there editing starts on a keystroke or F2, as the new row does on Windows.
+            // Its grid also raises no RowHeaderMouseClick, so a click on a row header makes that row
+            // current and is passed on.
             if (Type.GetType("Mono.Runtime") != null)
             {
                 tmstpGridView.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+                tmstpGridView.MouseClick += delegate (object sender, MouseEventArgs e)
+                {
+                    DataGridView.HitTestInfo hit = tmstpGridView.HitTest(e.X, e.Y);
+                    if (hit.Type == DataGridViewHitTestType.RowHeader)
+                    {
+                        tmstpGridView.CurrentCell = tmstpGridView[0, hit.RowIndex];
+                        tmstpGridView_RowHeaderMouseClick(tmstpGridView, new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
+                    }
+                };
             }
 
         } // TimeStampコンストラクタ

@@ -391,7 +391,7 @@ namespace softra.Tests
                 Row(main, 1).SubItems[4].Text = "00:00:02";
                 Row(main, 1).SubItems[5].Text = "70";
                 main.Location = new Point(150, 160);
-                main.Close();
+                Click(main, "終了ToolStripMenuItem");
                 MainForm next = Main();
                 Assert.Equal(new[] { "a.wav", "b.wav" }, next.SoundList.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal(Path.Combine(Dir, "b.wav"), Row(next, 1).SubItems[6].Text);

@@ -23,10 +23,11 @@ namespace softra.Tests
         static string[] Rows(TimeStamp ts) => ts.tmstpGridView.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
             .Select(r => string.Join(",", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
 
+        /// <summary>Clicks a row header (under Mono the grid passes the click on itself).</summary>
         static void HeaderClick(TimeStamp ts, int row)
         {
-            ts.tmstpGridView.CurrentCell = ts.tmstpGridView[0, row];
-            Raise(ts.tmstpGridView, "OnRowHeaderMouseClick", new DataGridViewCellMouseEventArgs(-1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            System.Drawing.Rectangle r = ts.tmstpGridView.GetCellDisplayRectangle(-1, row, false);
+            Raise(ts.tmstpGridView, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0));
         }
 
         static MainForm Playing(int seconds)
