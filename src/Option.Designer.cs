@@ -75,9 +75,9 @@ namespace softra
             this.pSaveCheckBox.Location = new System.Drawing.Point(12, 12);
             this.pSaveCheckBox.Name = "pSaveCheckBox";
             this.pSaveCheckBox.Size = new System.Drawing.Size(300, 19);
+            this.pSaveCheckBox.TabIndex = 0;
             this.pSaveCheckBox.Text = "画面の位置と配置を保存する";
             this.pSaveCheckBox.UseVisualStyleBackColor = true;
-            this.pSaveCheckBox.TabIndex = 0;
             // 
             // tmpLordCheckBox
             // 
@@ -85,9 +85,9 @@ namespace softra
             this.tmpLordCheckBox.Location = new System.Drawing.Point(12, 37);
             this.tmpLordCheckBox.Name = "tmpLordCheckBox";
             this.tmpLordCheckBox.Size = new System.Drawing.Size(300, 19);
+            this.tmpLordCheckBox.TabIndex = 1;
             this.tmpLordCheckBox.Text = "終了時のリストを次回に引き継ぐ";
             this.tmpLordCheckBox.UseVisualStyleBackColor = true;
-            this.tmpLordCheckBox.TabIndex = 1;
             // 
             // copyTimestampCheckBox
             // 
@@ -95,9 +95,9 @@ namespace softra
             this.copyTimestampCheckBox.Location = new System.Drawing.Point(12, 62);
             this.copyTimestampCheckBox.Name = "copyTimestampCheckBox";
             this.copyTimestampCheckBox.Size = new System.Drawing.Size(300, 19);
+            this.copyTimestampCheckBox.TabIndex = 2;
             this.copyTimestampCheckBox.Text = "タイムスタンプを貼り付ける";
             this.copyTimestampCheckBox.UseVisualStyleBackColor = true;
-            this.copyTimestampCheckBox.TabIndex = 2;
             // 
             // sListPathCheckBox
             // 
@@ -105,9 +105,9 @@ namespace softra
             this.sListPathCheckBox.Location = new System.Drawing.Point(12, 87);
             this.sListPathCheckBox.Name = "sListPathCheckBox";
             this.sListPathCheckBox.Size = new System.Drawing.Size(300, 19);
+            this.sListPathCheckBox.TabIndex = 3;
             this.sListPathCheckBox.Text = "パスなしでリストをエクスポートする";
             this.sListPathCheckBox.UseVisualStyleBackColor = true;
-            this.sListPathCheckBox.TabIndex = 3;
             // 
             // dFolderLabel
             // 
@@ -115,8 +115,8 @@ namespace softra
             this.dFolderLabel.Location = new System.Drawing.Point(12, 115);
             this.dFolderLabel.Name = "dFolderLabel";
             this.dFolderLabel.Size = new System.Drawing.Size(120, 15);
-            this.dFolderLabel.Text = "デフォルトフォルダ";
             this.dFolderLabel.TabIndex = 4;
+            this.dFolderLabel.Text = "デフォルトフォルダ";
             // 
             // dFolderTextBox
             // 
@@ -131,8 +131,8 @@ namespace softra
             this.pIntervalLabel.Location = new System.Drawing.Point(12, 143);
             this.pIntervalLabel.Name = "pIntervalLabel";
             this.pIntervalLabel.Size = new System.Drawing.Size(120, 15);
-            this.pIntervalLabel.Text = "再開時の戻り（秒）";
             this.pIntervalLabel.TabIndex = 6;
+            this.pIntervalLabel.Text = "再開時の戻り（秒）";
             // 
             // pIntervalUpDown
             // 
@@ -152,8 +152,8 @@ namespace softra
             this.fIntervalLabel.Location = new System.Drawing.Point(12, 171);
             this.fIntervalLabel.Name = "fIntervalLabel";
             this.fIntervalLabel.Size = new System.Drawing.Size(120, 15);
-            this.fIntervalLabel.Text = "早送り（秒）";
             this.fIntervalLabel.TabIndex = 8;
+            this.fIntervalLabel.Text = "早送り（秒）";
             // 
             // fIntervalUpDown
             // 
@@ -178,8 +178,8 @@ namespace softra
             this.rIntervalLabel.Location = new System.Drawing.Point(12, 199);
             this.rIntervalLabel.Name = "rIntervalLabel";
             this.rIntervalLabel.Size = new System.Drawing.Size(120, 15);
-            this.rIntervalLabel.Text = "巻き戻し（秒）";
             this.rIntervalLabel.TabIndex = 10;
+            this.rIntervalLabel.Text = "巻き戻し（秒）";
             // 
             // rIntervalUpDown
             // 
@@ -204,8 +204,8 @@ namespace softra
             this.VolumePreset1Label.Location = new System.Drawing.Point(12, 227);
             this.VolumePreset1Label.Name = "VolumePreset1Label";
             this.VolumePreset1Label.Size = new System.Drawing.Size(120, 15);
-            this.VolumePreset1Label.Text = "ボリュームSET1";
             this.VolumePreset1Label.TabIndex = 12;
+            this.VolumePreset1Label.Text = "ボリュームSET1";
             // 
             // VolumePreset1UpDown
             // 
@@ -225,8 +225,8 @@ namespace softra
             this.VolumePreset2Label.Location = new System.Drawing.Point(12, 255);
             this.VolumePreset2Label.Name = "VolumePreset2Label";
             this.VolumePreset2Label.Size = new System.Drawing.Size(120, 15);
-            this.VolumePreset2Label.Text = "ボリュームSET2";
             this.VolumePreset2Label.TabIndex = 14;
+            this.VolumePreset2Label.Text = "ボリュームSET2";
             // 
             // VolumePreset2UpDown
             // 
@@ -246,8 +246,8 @@ namespace softra
             this.VolumePreset3Label.Location = new System.Drawing.Point(12, 283);
             this.VolumePreset3Label.Name = "VolumePreset3Label";
             this.VolumePreset3Label.Size = new System.Drawing.Size(120, 15);
-            this.VolumePreset3Label.Text = "ボリュームSET3";
             this.VolumePreset3Label.TabIndex = 16;
+            this.VolumePreset3Label.Text = "ボリュームSET3";
             // 
             // VolumePreset3UpDown
             // 
@@ -267,8 +267,8 @@ namespace softra
             this.SpeedPreset1Label.Location = new System.Drawing.Point(12, 311);
             this.SpeedPreset1Label.Name = "SpeedPreset1Label";
             this.SpeedPreset1Label.Size = new System.Drawing.Size(120, 15);
-            this.SpeedPreset1Label.Text = "再生速度SET1";
             this.SpeedPreset1Label.TabIndex = 18;
+            this.SpeedPreset1Label.Text = "再生速度SET1";
             // 
             // SpeedPreset1UpDown
             // 
@@ -299,8 +299,8 @@ namespace softra
             this.SpeedPreset2Label.Location = new System.Drawing.Point(12, 339);
             this.SpeedPreset2Label.Name = "SpeedPreset2Label";
             this.SpeedPreset2Label.Size = new System.Drawing.Size(120, 15);
-            this.SpeedPreset2Label.Text = "再生速度SET2";
             this.SpeedPreset2Label.TabIndex = 20;
+            this.SpeedPreset2Label.Text = "再生速度SET2";
             // 
             // SpeedPreset2UpDown
             // 
@@ -331,8 +331,8 @@ namespace softra
             this.SpeedPreset3Label.Location = new System.Drawing.Point(12, 367);
             this.SpeedPreset3Label.Name = "SpeedPreset3Label";
             this.SpeedPreset3Label.Size = new System.Drawing.Size(120, 15);
-            this.SpeedPreset3Label.Text = "再生速度SET3";
             this.SpeedPreset3Label.TabIndex = 22;
+            this.SpeedPreset3Label.Text = "再生速度SET3";
             // 
             // SpeedPreset3UpDown
             // 
@@ -363,8 +363,8 @@ namespace softra
             this.keyListLabel.Location = new System.Drawing.Point(12, 395);
             this.keyListLabel.Name = "keyListLabel";
             this.keyListLabel.Size = new System.Drawing.Size(120, 15);
-            this.keyListLabel.Text = "ホットキー";
             this.keyListLabel.TabIndex = 24;
+            this.keyListLabel.Text = "ホットキー";
             // 
             // keyListBox
             // 
@@ -383,8 +383,8 @@ namespace softra
             this.keySettingLabel.Location = new System.Drawing.Point(12, 525);
             this.keySettingLabel.Name = "keySettingLabel";
             this.keySettingLabel.Size = new System.Drawing.Size(120, 15);
-            this.keySettingLabel.Text = "割り当てるキー";
             this.keySettingLabel.TabIndex = 26;
+            this.keySettingLabel.Text = "割り当てるキー";
             // 
             // KeySettingBox
             // 
@@ -401,9 +401,9 @@ namespace softra
             this.okButton.Location = new System.Drawing.Point(224, 562);
             this.okButton.Name = "okButton";
             this.okButton.Size = new System.Drawing.Size(85, 27);
+            this.okButton.TabIndex = 28;
             this.okButton.Text = "OK";
             this.okButton.UseVisualStyleBackColor = true;
-            this.okButton.TabIndex = 28;
             this.okButton.Click += new System.EventHandler(this.okButton_Click);
             // 
             // cancelButton
@@ -412,9 +412,9 @@ namespace softra
             this.cancelButton.Location = new System.Drawing.Point(315, 562);
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(85, 27);
+            this.cancelButton.TabIndex = 29;
             this.cancelButton.Text = "キャンセル";
             this.cancelButton.UseVisualStyleBackColor = true;
-            this.cancelButton.TabIndex = 29;
             // 
             // Option
             // 
