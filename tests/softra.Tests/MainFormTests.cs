@@ -15,22 +15,6 @@ namespace softra.Tests
         static AxWMPLib.AxWindowsMediaPlayer P(MainForm m) => m.axWindowsMediaPlayer1;
         static ListViewItem Row(MainForm m, int i) => m.SoundList.Items[i];
 
-        /// <summary>A main window whose list holds the given WAVs (seconds each), first row loaded.</summary>
-        static MainForm WithFiles(params int[] seconds)
-        {
-            MainForm main = Main();
-            Open(main, seconds.Select((s, i) => Wav((char)('a' + i) + ".wav", s)).ToArray());
-            Until(() => main.SoundList.Items.Count == seconds.Length, "rows added");
-            return main;
-        }
-
-        static void PlayPause(MainForm main, WMPPlayState expected)
-        {
-            Click(main, "playbutton");
-            string button = expected == WMPPlayState.wmppsPlaying ? "pause" : "play";
-            Until(() => P(main).playState == expected && F<Button>(main, "playbutton").Text == button, expected.ToString());
-        }
-
         [Fact]
         public void M1_StartShowsEmptyListWithSevenColumns()
         {

@@ -32,11 +32,8 @@ namespace softra.Tests
 
         static MainForm Playing(int seconds)
         {
-            MainForm main = Main();
-            Open(main, Wav("a.wav", seconds), Wav("b.wav", seconds));
-            Until(() => main.SoundList.Items.Count == 2);
-            Click(main, "playbutton");
-            Until(() => main.axWindowsMediaPlayer1.playState == WMPPlayState.wmppsPlaying);
+            MainForm main = WithFiles(seconds, seconds);
+            PlayPause(main, WMPPlayState.wmppsPlaying);
             return main;
         }
 
