@@ -381,12 +381,12 @@ namespace softra
         /// <summary>
         /// クローズ時のイベント
         /// </summary>
-        /// <param name="e">CancelEventArgs</param>
-        protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
+        /// <param name="e">EventArgs</param>
+        protected override void OnClosed(EventArgs e)
         {
-            // The keyboard hook is released on closing, so hotkeys stop before the form's controls
-            // are torn down.
-            base.OnClosing(e);
+            // The keyboard hook is released once the window has closed, so hotkeys stop before the
+            // form's controls are torn down and still act when a close is cancelled.
+            base.OnClosed(e);
             // フックの番兵
             keyHook.Dispose();
         }
@@ -1618,7 +1618,8 @@ namespace softra
             DialogResult result = MessageBox.Show("リストから再生できない曲を削除します。" + Environment.NewLine + "よろしいですか？", "クリーニング", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (result == DialogResult.Yes)
             {
-                foreach (ListViewItem slItems in SoundList.Items)
+                // A copy is enumerated, since rows are removed from the list inside the loop.
+                foreach (ListViewItem slItems in new System.Collections.ArrayList(SoundList.Items))
                 {
                     if (!File.Exists(slItems.SubItems[6].Text))
                     {
