@@ -52,7 +52,8 @@ namespace softra
                 default:
                     return false;
             }
-            if (handler == null)
+            // A key without a key code (Mono gives one for keys X11 cannot map) is not reported.
+            if (handler == null || m.WParam == IntPtr.Zero)
             {
                 return false;
             }
