@@ -129,7 +129,8 @@ namespace AxWMPLib
 
         internal void Play()
         {
-            if (media == null) return;
+            // 再生中の play() は何もしない（位置はそのまま進む）
+            if (media == null || state == WMPPlayState.wmppsPlaying) return;
             lock (sync)
             {
                 if (media.duration > 0 && basePosition >= media.duration) basePosition = 0;
