@@ -133,16 +133,17 @@ namespace softra.Tests
             {
                 MainForm main = WithFiles(60);
                 PlayPause(main, WMPPlayState.wmppsPlaying);
-                Click(main, "playbutton");
-                Until(() => P(main).playState == WMPPlayState.wmppsPaused);
                 P(main).Ctlcontrols.currentPosition = 10;
                 Button ff = F<Button>(main, "ffbutton"), fr = F<Button>(main, "frbutton");
                 MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
                 Raise(ff, "OnMouseDown", left);
                 Until(() => P(main).Ctlcontrols.currentPosition >= 15, "fast-forward tick");
                 Assert.InRange(P(main).Ctlcontrols.currentPosition, 15, 16);
+                Pump(100);
+                double held = P(main).Ctlcontrols.currentPosition;
                 Raise(ff, "OnMouseUp", left);
                 Assert.Equal(WMPPlayState.wmppsPlaying, P(main).playState);
+                Assert.True(P(main).Ctlcontrols.currentPosition >= held, "position runs on after release");
                 P(main).Ctlcontrols.currentPosition = 2;
                 Raise(fr, "OnMouseDown", left);
                 Until(() => !F<Timer>(main, "frTimer").Enabled, "reverse stops at 0");
@@ -330,15 +331,16 @@ namespace softra.Tests
         {
             Run(() =>
             {
-                MainForm main = WithFiles(5, 5);
+                MainForm main = WithFiles(5, 5, 5);
                 Click(main, "クリアToolStripMenuItem");
                 Pump(300);
                 Assert.Empty(Seen);
-                Assert.Equal(2, main.SoundList.Items.Count);
+                Assert.Equal(3, main.SoundList.Items.Count);
                 File.Delete(Path.Combine(Dir, "a.wav"));
+                File.Delete(Path.Combine(Dir, "b.wav"));
                 Answer(DialogResult.Yes, DialogResult.OK);
                 Click(main, "クリーニングToolStripMenuItem");
-                Assert.Equal("b.wav", Assert.Single(main.SoundList.Items.Cast<ListViewItem>()).Text);
+                Assert.Equal("c.wav", Assert.Single(main.SoundList.Items.Cast<ListViewItem>()).Text);
                 Answer(DialogResult.Yes, DialogResult.Yes, DialogResult.OK);
                 Click(main, "クリアToolStripMenuItem1");
                 Assert.Empty(main.SoundList.Items);
@@ -417,6 +419,17 @@ namespace softra.Tests
                 DataGridViewRow stamp = ts.tmstpGridView.Rows.Cast<DataGridViewRow>().Single(r => "b.wav".Equals(r.Cells[0].Value));
                 Assert.Matches("^00:00:0[0-9]$", (string)stamp.Cells[1].Value);
                 Assert.False(Key(main, Keys.F11));
+                // A key without a key code (Mono gives one for keys X11 cannot map) fires no
+                // unassigned hotkey.
+                int volume = F<TrackBar>(main, "volumebar").Value, speed = F<TrackBar>(main, "speedbar").Value;
+                string url = P(main).URL;
+                Pump(200);
+                double before = P(main).Ctlcontrols.currentPosition;
+                Assert.False(Key(main, Keys.None));
+                Assert.Equal(volume, F<TrackBar>(main, "volumebar").Value);
+                Assert.Equal(speed, F<TrackBar>(main, "speedbar").Value);
+                Assert.Equal(url, P(main).URL);
+                Assert.InRange(P(main).Ctlcontrols.currentPosition, before, before + 1);
             });
         }
 
@@ -500,6 +513,9 @@ namespace softra.Tests
                 Answer(DialogResult.Cancel);
                 Click(main, "終了ToolStripMenuItem");
                 Assert.True(main.Visible && ts.Visible);
+                Properties.keySettings.Default.vUp = Keys.F6;
+                Assert.True(Key(main, Keys.F6));
+                Assert.Equal(51, F<TrackBar>(main, "volumebar").Value);
                 Answer(DialogResult.No);
                 main.Close();
                 Assert.False(ts.Visible);
