@@ -57,6 +57,12 @@ namespace softra
         public MainForm()
         {
             InitializeComponent();
+            // Mono lays out an auto-sized form's docked controls at the designer's size whatever the
+            // window's size, so under Mono the main window does not auto-size.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                AutoSize = false;
+            }
 
             // ファイルパスフォルダの取得
             RegistryKey rKey = Microsoft.Win32.Registry.CurrentUser;
@@ -1881,11 +1887,28 @@ namespace softra
             {
                 String ProgramFolderPath = (String)rKey.GetValue("Path");
                 rKey.Close();
-                Process.Start(ProgramFolderPath + @"\help\index.html");
+                OpenHelp(ProgramFolderPath + @"\help\index.html");
             }
             else
             {
                 MessageBox.Show(@"ソフとらヘルプが見つかりません", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+        /// <summary>
+        /// ヘルプを開く
+        /// </summary>
+        /// <param name="file">ヘルプファイルのパス</param>
+        internal static void OpenHelp(string file)
+        {
+            // Mono cannot open a document through the shell, so there the page is handed to
+            // xdg-open, with '/' in place of backslashes: MONO_IOMAP does not reach xdg-open.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                Process.Start("xdg-open", "\"" + file.Replace('\\', '/') + "\"");
+            }
+            else
+            {
+                Process.Start(file);
             }
         }
         #region  トラックバーコンテクストメニュー

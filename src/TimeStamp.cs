@@ -525,9 +525,9 @@ namespace softra
             {
                 string path = (String)myReg.GetValue("Path");
                 myReg.Close();
-                // The help file is opened through the shell from the install path stored under
-                // HKCU.
-                System.Diagnostics.Process.Start(path + @"\help\index.html");
+                // The help file is opened from the install path stored under HKCU, through the
+                // shell (under Mono through xdg-open).
+                MainForm.OpenHelp(path + @"\help\index.html");
             }
             else
             {
