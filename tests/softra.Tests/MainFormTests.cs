@@ -377,8 +377,11 @@ namespace softra.Tests
                 Row(main, 1).SubItems[4].Text = "00:00:02";
                 Row(main, 1).SubItems[5].Text = "70";
                 main.Location = new Point(150, 160);
+                main.Size = new Size(800, 700);
                 Click(main, "終了ToolStripMenuItem");
                 MainForm next = Main();
+                Assert.Equal(new Size(800, 700), next.Size);
+                Assert.Equal(next.ClientSize.Width, F<SplitContainer>(next, "splitContainer").Width);
                 Assert.Equal(new[] { "a.wav", "b.wav" }, next.SoundList.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal(Path.Combine(Dir, "b.wav"), Row(next, 1).SubItems[6].Text);
                 Assert.Equal("00:00:02", Row(next, 1).SubItems[4].Text);
@@ -471,11 +474,18 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M19_HelpWithoutInstallKeySaysNotFound()
+        public void M19_HelpOpensPageOrSaysNotFound()
         {
             Run(() =>
             {
                 MainForm main = Main();
+                string output = AppDomain.CurrentDomain.BaseDirectory, copy = Path.Combine(Dir, "help-copy.html");
+                SetInstallPath(output);
+                // Without a desktop, xdg-open runs the command named by BROWSER with the page.
+                Environment.SetEnvironmentVariable("BROWSER", "cp %s " + copy);
+                Click(main, "ソフとらヘルプToolStripMenuItem");
+                Until(() => File.Exists(copy) && File.ReadAllText(copy) == File.ReadAllText(Path.Combine(output, "help", "index.html")), "help page handed over");
+                Assert.True(main.Visible);
                 SetInstallPath(null);
                 Answer(DialogResult.OK);
                 Click(main, "ソフとらヘルプToolStripMenuItem");
