@@ -85,7 +85,7 @@ namespace softra
                 }
             }
             // 一時ファイルパスのセット
-            tmpFile = ProgramFolderPath + "softra_tmp.xml";
+            tmpFile = Path.Combine(ProgramFolderPath, "softra_tmp.xml");
 
             // サウンドリストビューの初期化
             SoundList.View = View.Details;
@@ -700,9 +700,15 @@ namespace softra
             // 曲終了したら経過時間をクリアして、リピート再生
             if (axWindowsMediaPlayer1.playState == WMPPlayState.wmppsMediaEnded)
             {
-                // SelectedItems[0] requires a selection. Playback normally keeps the current row
+                // The row of the media that ended is found by path, so it is cleared whatever is
                 // selected.
-                SoundList.SelectedItems[0].SubItems[1].Text = "";
+                for (int i = 0; i < SoundList.Items.Count; i++)
+                {
+                    if (SoundList.Items[i].SubItems[6].Text == axWindowsMediaPlayer1.currentMedia.sourceURL)
+                    {
+                        SoundList.Items[i].SubItems[1].Text = "";
+                    }
+                }
                 // The repeat worker does nothing in DoWork. It only defers the play or next call
                 // to RunWorkerCompleted, after this StatusChange handler has returned.
                 if (!backgroundWorkerRepeat.IsBusy)
@@ -1292,6 +1298,13 @@ namespace softra
         /// <param name="e">イベントデータ</param>
         private void backgroundWorkerPP_DoWork(object sender, DoWorkEventArgs e)
         {
+            // DoWork is raised on a pool thread, so the player and the list are used on the UI
+            // thread. An exception here still reaches RunWorkerCompleted as e.Error.
+            if (InvokeRequired)
+            {
+                Invoke(new DoWorkEventHandler(backgroundWorkerPP_DoWork), sender, e);
+                return;
+            }
             switch (axWindowsMediaPlayer1.playState)
             {
                 case WMPPlayState.wmppsStopped:
@@ -1325,8 +1338,13 @@ namespace softra
         /// <param name="e">イベントデータ</param>
         private void backgroundWorkerPP_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A pause leaves playFlag false, so nothing runs on completion.
-            if (playFlag)
+            // A failure in DoWork is shown and nothing plays. A pause leaves playFlag false, so
+            // nothing runs on completion.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.GetBaseException().Message, "再生エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else if (playFlag)
             {
                 timebar_valset();
                 axWindowsMediaPlayer1.Ctlcontrols.play();

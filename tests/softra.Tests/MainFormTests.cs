@@ -169,6 +169,7 @@ namespace softra.Tests
                 Until(() => states.Contains(WMPPlayState.wmppsMediaEnded) && P(main).playState == WMPPlayState.wmppsPlaying, "1 plays again");
                 Assert.Equal(Row(main, 0).SubItems[6].Text, P(main).URL);
                 repeat.PerformClick();
+                main.SoundList.SelectedItems.Clear();
                 Until(() => P(main).URL == Row(main, 1).SubItems[6].Text && P(main).playState == WMPPlayState.wmppsPlaying, "a plays the next");
             });
             Run(() =>
@@ -373,12 +374,14 @@ namespace softra.Tests
         {
             Run(() =>
             {
+                SetInstallPath(Dir);
                 MainForm main = WithFiles(5, 5);
                 Row(main, 1).SubItems[4].Text = "00:00:02";
                 Row(main, 1).SubItems[5].Text = "70";
                 main.Location = new Point(150, 160);
                 main.Size = new Size(800, 700);
                 Click(main, "終了ToolStripMenuItem");
+                Assert.True(File.Exists(Path.Combine(Dir, "softra_tmp.xml")));
                 MainForm next = Main();
                 Assert.Equal(new Size(800, 700), next.Size);
                 Assert.Equal(next.ClientSize.Width, F<SplitContainer>(next, "splitContainer").Width);
