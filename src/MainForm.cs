@@ -265,9 +265,9 @@ namespace softra
                                                         {
                                                             flag = true;
                                                             DateTime tmp;
-                                                            // Only "hh:mm:ss" parses. A stamp with fractions or
+                                                            // Only "HH:mm:ss" parses. A stamp with fractions or
                                                             // without hours is rejected with a message.
-                                                            if (DateTime.TryParseExact(tmstpForm.tmstpGridView.CurrentRow.Cells[1].Value.ToString(), "hh:mm:ss", null, System.Globalization.DateTimeStyles.None, out tmp))
+                                                            if (DateTime.TryParseExact(tmstpForm.tmstpGridView.CurrentRow.Cells[1].Value.ToString(), "HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out tmp))
                                                             {
                                                                 // The URL is set before the position. Setting the
                                                                 // URL loads the media, and a position set earlier
@@ -1063,11 +1063,11 @@ namespace softra
                         DateTime curI;
                         // A failed parse leaves DateTime.MinValue, whose time of day is 0, so a
                         // blank column counts as 00:00:00.
-                        DateTime.TryParseExact(SoundList.Items[i].SubItems[1].Text, "hh:mm:ss", null, System.Globalization.DateTimeStyles.None, out curI);
+                        DateTime.TryParseExact(SoundList.Items[i].SubItems[1].Text, "HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out curI);
                         DateTime sycI;
-                        DateTime.TryParseExact(SoundList.Items[i].SubItems[4].Text, "hh:mm:ss", null, System.Globalization.DateTimeStyles.None, out sycI);
+                        DateTime.TryParseExact(SoundList.Items[i].SubItems[4].Text, "HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out sycI);
                         DateTime refSyc;
-                        DateTime.TryParseExact(SoundList.Items[listID].SubItems[4].Text, "hh:mm:ss", null, System.Globalization.DateTimeStyles.None, out refSyc);
+                        DateTime.TryParseExact(SoundList.Items[listID].SubItems[4].Text, "HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out refSyc);
                         Int32 ctTime;
                         // An elapsed time before the sync point counts as 0, so the carried offset
                         // is never negative.
@@ -1282,7 +1282,7 @@ namespace softra
                 string csTime = SoundList.SelectedItems[0].SubItems[1].Text;
                 DateTime tmp;
                 // A parse failure leaves the position untouched rather than seeking to 0.
-                if (DateTime.TryParseExact(csTime, "hh:mm:ss", null, System.Globalization.DateTimeStyles.None, out tmp))
+                if (DateTime.TryParseExact(csTime, "HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out tmp))
                 {
                     // The position is whole seconds from hh:mm:ss, e.g. "00:04:27" gives 267.
                     double sec = (Int32)tmp.Hour * 60 * 60 + (Int32)tmp.Minute * 60 + (Int32)tmp.Second;
@@ -1387,7 +1387,7 @@ namespace softra
             axWindowsMediaPlayer1.settings.volume = volumebar.Value;
             for (int i = 0; i < SoundList.Items.Count; i++)
             {
-                if (SoundList.Items[i].SubItems[6].Text == axWindowsMediaPlayer1.currentMedia.sourceURL)
+                if (axWindowsMediaPlayer1.currentMedia != null && SoundList.Items[i].SubItems[6].Text == axWindowsMediaPlayer1.currentMedia.sourceURL)
                 {
                     SoundList.Items[i].SubItems[5].Text = volumebar.Value.ToString();
                 }
@@ -1408,8 +1408,7 @@ namespace softra
                 axWindowsMediaPlayer1.settings.volume = volumebar.Value;
                 for (int i = 0; i < SoundList.Items.Count; i++)
                 {
-                    // currentMedia is read without a null check here, unlike volume_setting.
-                    if (SoundList.Items[i].SubItems[6].Text == axWindowsMediaPlayer1.currentMedia.sourceURL)
+                    if (axWindowsMediaPlayer1.currentMedia != null && SoundList.Items[i].SubItems[6].Text == axWindowsMediaPlayer1.currentMedia.sourceURL)
                     {
                         SoundList.Items[i].SubItems[5].Text = volumebar.Value.ToString();
                     }
@@ -1811,8 +1810,21 @@ namespace softra
                 {
                     SoundList.Items.Remove(item);
                 }
-                StreamReader sr = new StreamReader(sSoundListFilePath, Encoding.Unicode);
-                ds.ReadXml(XmlReader.Create(sr, SafeXmlSettings()));
+                // The data is read, and the file closed, before rows are added. A read failure is
+                // reported like a structure error.
+                try
+                {
+                    using (StreamReader sr = new StreamReader(sSoundListFilePath, Encoding.Unicode))
+                    using (XmlReader xr = XmlReader.Create(sr, SafeXmlSettings()))
+                    {
+                        ds.ReadXml(xr);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("XML構造が不正です。" + Environment.NewLine + "(" + ex.Message + ")", "XML構造エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 foreach (DataRow row in ds.Tables[0].Rows)
                 {
 
@@ -1838,7 +1850,6 @@ namespace softra
                     lvi.SubItems.Add(mfPath);
                     SoundList.Items.Add(lvi);
                 }
-                sr.Close();
                 // Rows are coloured before selection is reset, so missing files show grey straight
                 // after import.
                 nfData_Decorative();

@@ -185,7 +185,7 @@ namespace softra
             // クリアToolStripMenuItem
             // 
             this.クリアToolStripMenuItem.Name = "クリアToolStripMenuItem";
-            this.クリアToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.C | System.Windows.Forms.Keys.Alt)));
+            this.クリアToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.L | System.Windows.Forms.Keys.Alt)));
             this.クリアToolStripMenuItem.ShowShortcutKeys = false;
             this.クリアToolStripMenuItem.Size = new System.Drawing.Size(244, 34);
             this.クリアToolStripMenuItem.Text = "クリア(&C)";

@@ -206,7 +206,7 @@ namespace softra
                             String tempString;
                             // A five-character position string is taken as mm:ss and padded to
                             // hh:mm:ss, e.g. "03:07" becomes "00:03:07", so the playback parse of
-                            // the format "hh:mm:ss" accepts it.
+                            // the format "HH:mm:ss" accepts it.
                             if (mainform.axWindowsMediaPlayer1.Ctlcontrols.currentPositionString.Length == 5)
                             {
                                 tempString = "00:" + mainform.axWindowsMediaPlayer1.Ctlcontrols.currentPositionString;
@@ -237,7 +237,7 @@ namespace softra
                         {
                             find = true;
                             //開始時間を取得,フォーマットhh:mm:ss
-                            if (DateTime.TryParseExact(tmstpGridView.CurrentRow.Cells[1].EditedFormattedValue.ToString(), "hh:mm:ss", null, DateTimeStyles.None, out dateTime))
+                            if (DateTime.TryParseExact(tmstpGridView.CurrentRow.Cells[1].EditedFormattedValue.ToString(), "HH:mm:ss", null, DateTimeStyles.None, out dateTime))
                             {
                                 //ファイルを開く
                                 mainform.axWindowsMediaPlayer1.URL = item.SubItems[6].Text;
@@ -339,10 +339,22 @@ namespace softra
             }
             else
             {
-                StreamReader DataxmlSchemaReader = new StreamReader(filepath, System.Text.Encoding.Unicode);
                 // The data is appended to any existing rows rather than replacing them. The reader
-                // assumes UTF-16, the encoding that listSaving writes.
-                dataSet.ReadXml(System.Xml.XmlReader.Create(DataxmlSchemaReader, xmlSettings));
+                // assumes UTF-16, the encoding that listSaving writes; the file is closed before rows
+                // are added, and a read failure is reported like a structure error.
+                try
+                {
+                    using (StreamReader DataxmlSchemaReader = new StreamReader(filepath, System.Text.Encoding.Unicode))
+                    using (System.Xml.XmlReader dataReader = System.Xml.XmlReader.Create(DataxmlSchemaReader, xmlSettings))
+                    {
+                        dataSet.ReadXml(dataReader);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("XMLとしてのデータ構造が正しくありません" + Environment.NewLine + "(" + ex.Message + ")", "不正構造エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
 
                 // レコード追加
                 foreach (DataRow dtRow in dataSet.Tables[0].Rows)
@@ -352,7 +364,6 @@ namespace softra
                     tmstpGridView.Rows.Add(dtRow.ItemArray);
                 }
 
-                DataxmlSchemaReader.Close();
                 saveFlag = true;
 
                 // The new-entry row is excluded from the record count.
@@ -381,11 +392,11 @@ namespace softra
                 else
                 {
                     tmstpGridView.Rows.Clear();
+                    // リストを未保存にする
+                    saveFlag = false;
+                    toolStripStatusLabel1.Text = "";
                 }
             }
-            // リストを未保存にする
-            saveFlag = false;
-            toolStripStatusLabel1.Text = "";
         } // クリアToolStripMenuItem_Click
 
         /// <summary>
