@@ -165,18 +165,6 @@ namespace AxWMPLib
         private void SetState(WMPPlayState newState)
         {
             state = newState;
-            if (InvokeRequired)
-            {
-                BeginInvoke(new Action(RaiseStatusChange));
-            }
-            else
-            {
-                RaiseStatusChange();
-            }
-        }
-
-        private void RaiseStatusChange()
-        {
             if (StatusChange != null) StatusChange(this, EventArgs.Empty);
         }
 
