@@ -57,7 +57,7 @@ namespace softra
             {
                 return false;
             }
-            KeyEventArgs e = new KeyEventArgs((Keys)(int)m.WParam.ToInt64() | Control.ModifierKeys);
+            KeyEventArgs e = new KeyEventArgs((Keys)m.WParam.ToInt64() | Control.ModifierKeys);
             handler(this, e);
             return e.SuppressKeyPress;
         }

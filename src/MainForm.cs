@@ -216,7 +216,7 @@ namespace softra
                                                 // clipboard paste below still runs.
                                                 if (axWindowsMediaPlayer1.Ctlcontrols.currentItem != null)
                                                 {
-                                                    string fileName = Path.GetFileName(axWindowsMediaPlayer1.Ctlcontrols.currentItem.sourceURL); ;
+                                                    string fileName = Path.GetFileName(axWindowsMediaPlayer1.Ctlcontrols.currentItem.sourceURL);
                                                     String[] r = { fileName, tmstp, ""};
                                                     tmstpForm.tmstpGridView.Rows.Add(r);
                                                 }
@@ -273,8 +273,8 @@ namespace softra
                                                                 // URL loads the media, and a position set earlier
                                                                 // would not apply to it.
                                                                 axWindowsMediaPlayer1.URL = i.SubItems[6].Text; // ファイルパス
-                                                                Int32 sec = (Int32)tmp.Hour * 60 * 60 + (Int32)tmp.Minute * 60 + (Int32)tmp.Second;
-                                                                axWindowsMediaPlayer1.Ctlcontrols.currentPosition = (double)sec;
+                                                                Int32 sec = tmp.Hour * 60 * 60 + tmp.Minute * 60 + tmp.Second;
+                                                                axWindowsMediaPlayer1.Ctlcontrols.currentPosition = sec;
                                                                 volume_setting();  // ボリューム同期
                                                                 axWindowsMediaPlayer1.Ctlcontrols.play();
                                                             }
@@ -579,7 +579,7 @@ namespace softra
         private void speedbar_Scroll(object sender, EventArgs e)
         {
             axWindowsMediaPlayer1.settings.rate = speedbar.Value / 50d;
-            double tbValue = (double)speedbar.Value / 50d;
+            double tbValue = speedbar.Value / 50d;
             toolTip.SetToolTip(speedbar, tbValue.ToString());
         }
         /// <summary>
@@ -1071,20 +1071,20 @@ namespace softra
                         Int32 ctTime;
                         // An elapsed time before the sync point counts as 0, so the carried offset
                         // is never negative.
-                        if ((int)curI.Hour * 60 * 60 + (int)curI.Minute * 60 + (int)curI.Second < (int)sycI.Hour * 60 * 60 + (int)sycI.Minute * 60 + (int)sycI.Second)
+                        if (curI.Hour * 60 * 60 + curI.Minute * 60 + curI.Second < sycI.Hour * 60 * 60 + sycI.Minute * 60 + sycI.Second)
                         {
                             ctTime = 0;
                         }
                         else
                         {
-                            ctTime = (int)curI.Hour * 60 * 60 + (int)curI.Minute * 60 + (int)curI.Second - ((int)sycI.Hour * 60 * 60 + (int)sycI.Minute * 60 + (int)sycI.Second);
+                            ctTime = curI.Hour * 60 * 60 + curI.Minute * 60 + curI.Second - (sycI.Hour * 60 * 60 + sycI.Minute * 60 + sycI.Second);
                         }
                         //pInterval削除判定
                         if (ctTime > (int)Properties.Settings.Default.pInterval)
                         {
                             ctTime -= (int)Properties.Settings.Default.pInterval;
                         }
-                        ctTime += (int)refSyc.Hour * 60 * 60 + (int)refSyc.Minute * 60 + (int)refSyc.Second;
+                        ctTime += refSyc.Hour * 60 * 60 + refSyc.Minute * 60 + refSyc.Second;
                         TimeSpan sync = new TimeSpan(0, 0, ctTime);
                         // TimeSpan.ToString gives "hh:mm:ss", the same format start_setting
                         // parses. Playback of listID then resumes at the synced offset.
@@ -1285,7 +1285,7 @@ namespace softra
                 if (DateTime.TryParseExact(csTime, "HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out tmp))
                 {
                     // The position is whole seconds from hh:mm:ss, e.g. "00:04:27" gives 267.
-                    double sec = (Int32)tmp.Hour * 60 * 60 + (Int32)tmp.Minute * 60 + (Int32)tmp.Second;
+                    double sec = tmp.Hour * 60 * 60 + tmp.Minute * 60 + tmp.Second;
                     axWindowsMediaPlayer1.Ctlcontrols.currentPosition = sec;
                 }
             }
@@ -1469,7 +1469,7 @@ namespace softra
         {
             // The seek happens only on release. Scroll only updates the tooltip and elapsed text,
             // so the player is not jumped on every step.
-            axWindowsMediaPlayer1.Ctlcontrols.currentPosition = (double)timebar.Value;
+            axWindowsMediaPlayer1.Ctlcontrols.currentPosition = timebar.Value;
             // Clearing the flag lets playTimer resume updates.
             kdsFlag = false;
         }
@@ -1480,7 +1480,7 @@ namespace softra
         /// <param name="e">イベントデータ</param>
         private void timebar_MouseUp(object sender, MouseEventArgs e)
         {
-            axWindowsMediaPlayer1.Ctlcontrols.currentPosition = (double)timebar.Value;
+            axWindowsMediaPlayer1.Ctlcontrols.currentPosition = timebar.Value;
             mdsFlag = false;
         }
         /// <summary>

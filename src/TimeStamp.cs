@@ -130,8 +130,6 @@ namespace softra
         private void listSaving()
         {
             //DataGridViewからDataSetを作り,XMLで保存する.
-            DataGridViewColumn column;
-
             DialogResult result = saveFileDialog1.ShowDialog();
             if (result == DialogResult.OK)
             {
@@ -139,9 +137,8 @@ namespace softra
                 System.Data.DataTable dataTable = dataSet.Tables.Add("TimeStamp");
 
                 // 列追加
-                foreach (DataGridViewColumn dcolumn in tmstpGridView.Columns)
+                foreach (DataGridViewColumn column in tmstpGridView.Columns)
                 {
-                    column = (DataGridViewColumn)dcolumn;
                     // DataTable columns are named after the grid header texts. Import compares
                     // against the same texts, so renaming a header breaks reading of earlier
                     // files.
@@ -157,9 +154,8 @@ namespace softra
                     {
                         dtRow = dataTable.NewRow();
 
-                        foreach (DataGridViewColumn dcolumn in tmstpGridView.Columns)
+                        foreach (DataGridViewColumn column in tmstpGridView.Columns)
                         {
-                            column = (DataGridViewColumn)dcolumn;
                             // Every cell is stored as a string. A null cell becomes an empty
                             // string, so the XML never holds a missing value.
                             dtRow[column.HeaderText] = Convert.ToString(drow.Cells[column.Index].Value);
