@@ -506,7 +506,7 @@ namespace softra
                         SoundList.Items.Add(lvi);
                     }
                     sr.Close();
-                    SoundLsit_defItemSetting();
+                    SoundList_defItemSetting();
                     nfData_Decorative();
                 }
             }
@@ -555,7 +555,7 @@ namespace softra
                         SoundList.Items.Add(lvi);
                     }
                 }
-                SoundLsit_defItemSetting();
+                SoundList_defItemSetting();
             }
 
         }
@@ -755,7 +755,7 @@ namespace softra
             {
                 SoundList.Items.Remove(item);
             }
-            SoundLsit_defItemSetting();
+            SoundList_defItemSetting();
         }
         /// <summary>
         /// リストがダブルクリックされたときのイベント
@@ -851,7 +851,7 @@ namespace softra
                 }
                 if (lvisFlag)
                 {
-                    SoundLsit_defItemSetting();
+                    SoundList_defItemSetting();
                 }
             }
         }
@@ -874,7 +874,7 @@ namespace softra
         /// <summary>
         /// サウンド一覧の初期化
         /// </summary>
-        private void SoundLsit_defItemSetting()
+        private void SoundList_defItemSetting()
         {
             // After any list change the first row becomes selected and loaded but not played.
             // Position and time bar go back to 0, and an empty list clears the player.
@@ -911,7 +911,7 @@ namespace softra
             if(e.KeyCode== Keys.Delete)
             {
                 SelectedSound_Delete();
-                SoundLsit_defItemSetting();
+                SoundList_defItemSetting();
             }
         }
         /// <summary>
@@ -922,7 +922,7 @@ namespace softra
         private void 削除ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SelectedSound_Delete();
-            SoundLsit_defItemSetting();
+            SoundList_defItemSetting();
         }
         /// <summary>
         /// 押しピンの切り替え
@@ -957,7 +957,7 @@ namespace softra
                 else
                 {
                     SoundList.Items.Clear();
-                    SoundLsit_defItemSetting();
+                    SoundList_defItemSetting();
                 }
             }
         }
@@ -1649,7 +1649,7 @@ namespace softra
                         SoundList.Items.Remove(slItems);
                     }
                 }
-                SoundLsit_defItemSetting();
+                SoundList_defItemSetting();
                 MessageBox.Show("クリーニング完了", "クリーニング", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -1853,7 +1853,7 @@ namespace softra
                 // Rows are coloured before selection is reset, so missing files show grey straight
                 // after import.
                 nfData_Decorative();
-                SoundLsit_defItemSetting();
+                SoundList_defItemSetting();
                 MessageBox.Show("インポート完了", "インポート", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -2087,7 +2087,7 @@ namespace softra
                             SoundList.Items[i].SubItems[6].Text = Properties.Settings.Default.dFolder + @"\" + SoundList.Items[i].SubItems[0].Text;
                         }
                         nfData_Decorative();
-                        SoundLsit_defItemSetting();
+                        SoundList_defItemSetting();
                         break;
                 }
             }

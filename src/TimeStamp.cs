@@ -165,11 +165,11 @@ namespace softra
                 }
 
                 // XML保存
-                StreamWriter xmlSchemaWriter = new StreamWriter(saveFileDialog1.FileName, false, System.Text.Encoding.Unicode);
+                StreamWriter dataStreamWriter = new StreamWriter(saveFileDialog1.FileName, false, System.Text.Encoding.Unicode);
                 // Writes UTF-16 text. Import reads the file back with Encoding.Unicode, so the two
                 // encodings have to match.
-                dataSet.WriteXml(xmlSchemaWriter);
-                xmlSchemaWriter.Close();
+                dataSet.WriteXml(dataStreamWriter);
+                dataStreamWriter.Close();
                 // saveFlag is set only after a confirmed save. FormClosing checks it to tell
                 // whether the user cancelled the dialog.
                 saveFlag = true;
@@ -199,21 +199,21 @@ namespace softra
                         if (mainform.axWindowsMediaPlayer1.Ctlcontrols.currentPositionString != "")
                         {
                             string fileName = Path.GetFileName(mainform.axWindowsMediaPlayer1.Ctlcontrols.currentItem.sourceURL);
-                            String tempString;
+                            String stampTime;
                             // A five-character position string is taken as mm:ss and padded to
                             // hh:mm:ss, e.g. "03:07" becomes "00:03:07", so the playback parse of
                             // the format "HH:mm:ss" accepts it.
                             if (mainform.axWindowsMediaPlayer1.Ctlcontrols.currentPositionString.Length == 5)
                             {
-                                tempString = "00:" + mainform.axWindowsMediaPlayer1.Ctlcontrols.currentPositionString;
+                                stampTime = "00:" + mainform.axWindowsMediaPlayer1.Ctlcontrols.currentPositionString;
                             }
                             else
                             {
-                                tempString = mainform.axWindowsMediaPlayer1.Ctlcontrols.currentPositionString;
+                                stampTime = mainform.axWindowsMediaPlayer1.Ctlcontrols.currentPositionString;
                             }
 
-                            String[] temp = { fileName, tempString, "" };
-                            tmstpGridView.Rows.Add(temp);
+                            String[] stampRow = { fileName, stampTime, "" };
+                            tmstpGridView.Rows.Add(stampRow);
                         }
                     }
                 }
@@ -285,7 +285,7 @@ namespace softra
             DataSet dataSet = new DataSet();
             System.Data.DataTable dataTable;
 
-            bool importSts = false;
+            bool structureMismatch = false;
 
             // 外部エンティティを解決しない
             System.Xml.XmlReaderSettings xmlSettings = new System.Xml.XmlReaderSettings();
@@ -314,22 +314,22 @@ namespace softra
             // カラム構成チェック
             if (tmstpGridView.Columns.Count == dataTable.Columns.Count)
             {
-                foreach (DataGridViewColumn dataGrid in tmstpGridView.Columns)
+                foreach (DataGridViewColumn gridColumn in tmstpGridView.Columns)
                 {
                     // Columns are compared by position and name, so the order in the file must
                     // match the grid order.
-                    if (dataGrid.HeaderText != dataTable.Columns[dataGrid.Index].ColumnName)
+                    if (gridColumn.HeaderText != dataTable.Columns[gridColumn.Index].ColumnName)
                     {
-                        importSts = true;
+                        structureMismatch = true;
                     }
                 }
             }
             else
             {
-                importSts = true;
+                structureMismatch = true;
             }
 
-            if (importSts)
+            if (structureMismatch)
             {
                 System.Windows.Forms.MessageBox.Show("データ構造が一致しないため、インポートできません", "構造不一致エラー", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -340,8 +340,8 @@ namespace softra
                 // are added, and a read failure is reported like a structure error.
                 try
                 {
-                    using (StreamReader DataxmlSchemaReader = new StreamReader(filepath, System.Text.Encoding.Unicode))
-                    using (System.Xml.XmlReader dataReader = System.Xml.XmlReader.Create(DataxmlSchemaReader, xmlSettings))
+                    using (StreamReader dataStreamReader = new StreamReader(filepath, System.Text.Encoding.Unicode))
+                    using (System.Xml.XmlReader dataReader = System.Xml.XmlReader.Create(dataStreamReader, xmlSettings))
                     {
                         dataSet.ReadXml(dataReader);
                     }
@@ -572,9 +572,9 @@ namespace softra
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
-                var fileName = (String[])e.Data.GetData(DataFormats.FileDrop);
+                var fileNames = (String[])e.Data.GetData(DataFormats.FileDrop);
                 // Only the first of several dropped files is imported.
-                TimeStamp_Import(fileName[0]);
+                TimeStamp_Import(fileNames[0]);
             }
         }
 
