@@ -16,7 +16,7 @@ namespace softra.Tests
         static ListViewItem Row(MainForm m, int i) => m.SoundList.Items[i];
 
         [Fact]
-        public void M1_StartShowsEmptyListWithSevenColumns()
+        public void StartShowsEmptyListWithSevenColumns()
         {
             Run(() =>
             {
@@ -31,7 +31,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M2_OpenAddsFilesOnceAndLoadsFirst()
+        public void OpenAddsFilesOnceAndLoadsFirst()
         {
             Run(() =>
             {
@@ -45,7 +45,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M3_DropAddsMediaByExtensionAndXmlReplacesList()
+        public void DropAddsMediaByExtensionAndXmlReplacesList()
         {
             Run(() =>
             {
@@ -61,7 +61,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M4_PlayResumesBeforeElapsedAndPauses()
+        public void PlayResumesBeforeElapsedAndPauses()
         {
             Run(() =>
             {
@@ -79,7 +79,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M5_DoubleClickPlaysThatRow()
+        public void DoubleClickPlaysThatRow()
         {
             Run(() =>
             {
@@ -93,7 +93,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M6_StopRewindsTimeBar()
+        public void StopRewindsTimeBar()
         {
             Run(() =>
             {
@@ -109,7 +109,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M7_NextAndPreviousWrapAround()
+        public void NextAndPreviousWrapAround()
         {
             Run(() =>
             {
@@ -127,7 +127,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M8_FastForwardAndReverseJumpPerTick()
+        public void FastForwardAndReverseJumpPerTick()
         {
             Run(() =>
             {
@@ -153,7 +153,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M9_RepeatModesAtMediaEndAndSyncOffset()
+        public void RepeatModesAtMediaEndAndSyncOffset()
         {
             Run(() =>
             {
@@ -188,7 +188,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M10_VolumeMuteSpeedAndResets()
+        public void VolumeMuteSpeedAndResets()
         {
             Run(() =>
             {
@@ -219,7 +219,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M11_TimeBarSeeksOnReleaseAndSetsSyncPosition()
+        public void TimeBarSeeksOnReleaseAndSetsSyncPosition()
         {
             Run(() =>
             {
@@ -247,7 +247,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M12_ListMenuResetsAndDelete()
+        public void ListMenuResetsAndDelete()
         {
             Run(() =>
             {
@@ -271,7 +271,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M13_ExportImportRoundTripWithoutPaths()
+        public void ExportImportRoundTripWithoutPaths()
         {
             Run(() =>
             {
@@ -300,7 +300,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M13_ExportAndImportErrors()
+        public void ExportAndImportErrors()
         {
             Run(() =>
             {
@@ -328,7 +328,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M14_CleaningClearAndListMenu()
+        public void CleaningClearAndListMenu()
         {
             Run(() =>
             {
@@ -351,7 +351,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M15_CompactFullModeAndPushpin()
+        public void CompactFullModeAndPushpin()
         {
             Run(() =>
             {
@@ -370,7 +370,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M16_ListAndPlaceCarryOverToNextStart()
+        public void ListAndPlaceCarryOverToNextStart()
         {
             Run(() =>
             {
@@ -397,7 +397,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M17_HotkeysThroughTheHook()
+        public void HotkeysThroughTheHook()
         {
             Run(() =>
             {
@@ -440,7 +440,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M18_OptionDialogAssignsKeysAndSavesOrDiscards()
+        public void OptionDialogAssignsKeysAndSavesOrDiscards()
         {
             Run(() =>
             {
@@ -477,7 +477,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M19_HelpOpensPageOrSaysNotFound()
+        public void HelpOpensPageOrSaysNotFound()
         {
             Run(() =>
             {
@@ -497,7 +497,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M20_AboutBoxShowsProductAndVersion()
+        public void AboutBoxShowsProductAndVersion()
         {
             Run(() =>
             {
@@ -515,7 +515,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void M21_ExitClosesTimestampFirstAndStaysIfItCancels()
+        public void ExitClosesTimestampFirstAndStaysIfItCancels()
         {
             Run(() =>
             {

@@ -38,7 +38,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void T1_MenuOpensOneWindowAndBringsItForward()
+        public void MenuOpensOneWindowAndBringsItForward()
         {
             Run(() =>
             {
@@ -51,7 +51,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void T2_RecordByNewRowHeaderAndToggle()
+        public void RecordByNewRowHeaderAndToggle()
         {
             Run(() =>
             {
@@ -70,7 +70,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void T3_ReplayFromStampAndItsErrors()
+        public void ReplayFromStampAndItsErrors()
         {
             Run(() =>
             {
@@ -106,7 +106,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void T4_ExportImportAppendsAndDropImports()
+        public void ExportImportAppendsAndDropImports()
         {
             Run(() =>
             {
@@ -129,7 +129,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void T4_ExportAndImportErrors()
+        public void ExportAndImportErrors()
         {
             Run(() =>
             {
@@ -153,7 +153,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void T5_ClearAndDeleteAfterQuestion()
+        public void ClearAndDeleteAfterQuestion()
         {
             Run(() =>
             {
@@ -176,7 +176,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void T6_CloseAsksToSaveUnsavedChanges()
+        public void CloseAsksToSaveUnsavedChanges()
         {
             Run(() =>
             {
@@ -205,7 +205,7 @@ namespace softra.Tests
         }
 
         [Fact]
-        public void T7_PushpinAndSavedPlace()
+        public void PushpinAndSavedPlace()
         {
             Run(() =>
             {
