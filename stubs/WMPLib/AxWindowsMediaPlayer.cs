@@ -14,7 +14,6 @@ namespace AxWMPLib
     /// </summary>
     public class AxWindowsMediaPlayer : Control, ISupportInitialize
     {
-        private readonly object sync = new object();
         private readonly Stopwatch clock = new Stopwatch();
         private readonly Timer endTimer = new Timer();
         private WMPMedia media;
@@ -89,12 +88,9 @@ namespace AxWMPLib
             get { return media == null ? "" : media.sourceURL; }
             set
             {
-                lock (sync)
-                {
-                    clock.Reset();
-                    basePosition = 0;
-                    media = string.IsNullOrEmpty(value) ? null : new WMPMedia(value);
-                }
+                clock.Reset();
+                basePosition = 0;
+                media = string.IsNullOrEmpty(value) ? null : new WMPMedia(value);
                 if (media == null)
                 {
                     SetState(WMPPlayState.wmppsUndefined);
@@ -111,19 +107,13 @@ namespace AxWMPLib
         {
             get
             {
-                lock (sync)
-                {
-                    double pos = basePosition + clock.Elapsed.TotalSeconds * settings.rate;
-                    return media != null && media.duration > 0 && pos > media.duration ? media.duration : pos;
-                }
+                double pos = basePosition + clock.Elapsed.TotalSeconds * settings.rate;
+                return media != null && media.duration > 0 && pos > media.duration ? media.duration : pos;
             }
             set
             {
-                lock (sync)
-                {
-                    basePosition = value < 0 ? 0 : value;
-                    if (clock.IsRunning) clock.Restart(); else clock.Reset();
-                }
+                basePosition = value < 0 ? 0 : value;
+                if (clock.IsRunning) clock.Restart(); else clock.Reset();
             }
         }
 
@@ -131,11 +121,8 @@ namespace AxWMPLib
         {
             // 再生中の play() は何もしない（位置はそのまま進む）
             if (media == null || state == WMPPlayState.wmppsPlaying) return;
-            lock (sync)
-            {
-                if (media.duration > 0 && basePosition >= media.duration) basePosition = 0;
-                clock.Restart();
-            }
+            if (media.duration > 0 && basePosition >= media.duration) basePosition = 0;
+            clock.Restart();
             SetState(WMPPlayState.wmppsPlaying);
         }
 
@@ -155,11 +142,8 @@ namespace AxWMPLib
 
         private void Halt(double position)
         {
-            lock (sync)
-            {
-                clock.Reset();
-                basePosition = position;
-            }
+            clock.Reset();
+            basePosition = position;
         }
 
         private void SetState(WMPPlayState newState)
